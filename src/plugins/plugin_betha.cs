@@ -37,6 +37,37 @@ namespace plugins
         }
 
 
+        public void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
+        {
+            nfsecomum.Log.WriteLine("plugin_betha BeltaroEnviarLoteRps " + VERSAO);
+            nfse_betha.EnviarLoteRpsEnvio envio2 = this.ConverteEnviarLoteRpsEnvio(envio);
+            System.IO.Stream stmEnvio = new System.IO.MemoryStream(512000);
+            System.Xml.Serialization.XmlSerializer xmsEnvio = new System.Xml.Serialization.XmlSerializer(typeof(nfse_betha.EnviarLoteRpsEnvio));
+            xmsEnvio.Serialize(stmEnvio, envio2);
+            stmEnvio.Seek(0, SeekOrigin.Begin);
+            byte[] btbEnvio = new byte[stmEnvio.Length];
+            stmEnvio.Read(btbEnvio, 0, (int)stmEnvio.Length);
+            string soap = this.EnvelopeSoap(this.RemoverAtributosXSDeXSI(System.Text.Encoding.UTF8.GetString(btbEnvio)));
+            nfsecomum.Log.WriteLine("ENVIO convertido\r\n" + soap);
+
+            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ValidaCertificado);
+            string soapResposta = this.Transmite(url, certificado, "enviarLoteRps", soap);
+            nfsecomum.Log.WriteLine("RETORNO\r\n" + soapResposta);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(soapResposta);
+            System.Xml.Serialization.XmlSerializer xmsResp = new System.Xml.Serialization.XmlSerializer(typeof(nfse_betha.EnviarLoteRpsResposta));
+            nfse_betha.EnviarLoteRpsResposta resp = (nfse_betha.EnviarLoteRpsResposta)xmsResp.Deserialize(new XmlNodeReader(doc.GetElementsByTagName("EnviarLoteRpsResposta", "*")[0]));
+            nfsetipos.EnviarLoteRpsResposta resposta2 = this.ConverteEnviarLoteRpsResposta(resp);
+            //here I'll use the position with bytes (streams) of serialization 
+            stmEnvio = new System.IO.MemoryStream(512000);
+            xmsEnvio = new System.Xml.Serialization.XmlSerializer(typeof(nfsetipos.EnviarLoteRpsResposta));
+            xmsEnvio.Serialize(stmEnvio, resposta2);
+            stmEnvio.Seek(0, SeekOrigin.Begin);
+            btbEnvio = new byte[stmEnvio.Length];
+            stmEnvio.Read(btbEnvio, 0, (int)stmEnvio.Length);
+            resposta = System.Text.Encoding.UTF8.GetString(btbEnvio);
+        }
+
         /// <summary>
         /// Sends the batch and then waits in the same call for the final outcome. It polls the
         /// batch status and, once the batch has been processed, runs the full batch query. The
@@ -396,6 +427,25 @@ namespace plugins
             btbEnvio = new byte[stmEnvio.Length];
             stmEnvio.Read(btbEnvio, 0, (int)stmEnvio.Length);
             resposta = System.Text.Encoding.UTF8.GetString(btbEnvio);
+        }
+
+        public void BeltaroCancelarNfse(BeltaroCancelarNfseEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
+        {
+            nfsecomum.Log.WriteLine("plugin_betha BeltaroCancelarNfse " + VERSAO);
+            proxy_betha_CancelarNEV01Service.CancelarNfseEnvio envio2 = this.ConverteCancelarNfseEnvio(envio.CancelarNfseEnvio);
+            System.IO.Stream stmEnvio = new System.IO.MemoryStream(512000);
+            System.Xml.Serialization.XmlSerializer xmsEnvio = new System.Xml.Serialization.XmlSerializer(typeof(proxy_betha_CancelarNEV01Service.CancelarNfseEnvio));
+            xmsEnvio.Serialize(stmEnvio, envio2);
+            stmEnvio.Seek(0, SeekOrigin.Begin);
+            byte[] btbEnvio = new byte[stmEnvio.Length];
+            stmEnvio.Read(btbEnvio, 0, (int)stmEnvio.Length);
+            string soap = this.EnvelopeSoap(this.RemoverAtributosXSDeXSI(System.Text.Encoding.UTF8.GetString(btbEnvio)));
+            nfsecomum.Log.WriteLine("ENVIO convertido\r\n" + soap);
+
+            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ValidaCertificado);
+            string soapResposta = this.Transmite(url, certificado, "cancelarNfse", soap);
+            nfsecomum.Log.WriteLine("RETORNO\r\n" + soapResposta);
+            resposta = this.ConverteCancelarNfseRespostaOrig(soapResposta, envio);
         }
 
         //método específico da betha, fora do padrão comum
@@ -823,15 +873,14 @@ namespace plugins
                 nfseDest.ValoresNfse.BaseCalculoSpecified = false;
                 nfseDest.ValoresNfse.AliquotaSpecified = false;
                 nfseDest.ValoresNfse.ValorIssSpecified = false;
-                // Each tax is subtracted only when its Specified flag is false. A Specified value
-                // is left in the total.
+                // Each tax is subtracted only when its Specified flag is set.
                 nfseDest.ValoresNfse.ValorLiquidoNfse =
                     nfseOrig.Servico.Valores.ValorServicos -
-                    (nfseOrig.Servico.Valores.ValorPisSpecified ? 0 : nfseOrig.Servico.Valores.ValorPis) -
-                    (nfseOrig.Servico.Valores.ValorCofinsSpecified ? 0 : nfseOrig.Servico.Valores.ValorCofins) -
-                    (nfseOrig.Servico.Valores.ValorInssSpecified ? 0 : nfseOrig.Servico.Valores.ValorInss) -
-                    (nfseOrig.Servico.Valores.ValorIrSpecified ? 0 : nfseOrig.Servico.Valores.ValorIr) -
-                    (nfseOrig.Servico.Valores.ValorCsllSpecified ? 0 : nfseOrig.Servico.Valores.ValorCsll);
+                    (nfseOrig.Servico.Valores.ValorPisSpecified ? nfseOrig.Servico.Valores.ValorPis : 0) -
+                    (nfseOrig.Servico.Valores.ValorCofinsSpecified ? nfseOrig.Servico.Valores.ValorCofins : 0) -
+                    (nfseOrig.Servico.Valores.ValorInssSpecified ? nfseOrig.Servico.Valores.ValorInss : 0) -
+                    (nfseOrig.Servico.Valores.ValorIrSpecified ? nfseOrig.Servico.Valores.ValorIr : 0) -
+                    (nfseOrig.Servico.Valores.ValorCsllSpecified ? nfseOrig.Servico.Valores.ValorCsll : 0);
             }
             nfseDest.ValorCreditoSpecified = false;
             //dados do prestador
@@ -1017,11 +1066,11 @@ namespace plugins
                 nfseDest.ValoresNfse.ValorIssSpecified = false;
                 nfseDest.ValoresNfse.ValorLiquidoNfse =
                     nfseOrig.Servico.Valores.ValorServicos -
-                    (nfseOrig.Servico.Valores.ValorPisSpecified ? 0 : nfseOrig.Servico.Valores.ValorPis) -
-                    (nfseOrig.Servico.Valores.ValorCofinsSpecified ? 0 : nfseOrig.Servico.Valores.ValorCofins) -
-                    (nfseOrig.Servico.Valores.ValorInssSpecified ? 0 : nfseOrig.Servico.Valores.ValorInss) -
-                    (nfseOrig.Servico.Valores.ValorIrSpecified ? 0 : nfseOrig.Servico.Valores.ValorIr) -
-                    (nfseOrig.Servico.Valores.ValorCsllSpecified ? 0 : nfseOrig.Servico.Valores.ValorCsll);
+                    (nfseOrig.Servico.Valores.ValorPisSpecified ? nfseOrig.Servico.Valores.ValorPis : 0) -
+                    (nfseOrig.Servico.Valores.ValorCofinsSpecified ? nfseOrig.Servico.Valores.ValorCofins : 0) -
+                    (nfseOrig.Servico.Valores.ValorInssSpecified ? nfseOrig.Servico.Valores.ValorInss : 0) -
+                    (nfseOrig.Servico.Valores.ValorIrSpecified ? nfseOrig.Servico.Valores.ValorIr : 0) -
+                    (nfseOrig.Servico.Valores.ValorCsllSpecified ? nfseOrig.Servico.Valores.ValorCsll : 0);
             }
             nfseDest.ValorCreditoSpecified = false;
             //dados do prestador
@@ -1201,11 +1250,11 @@ namespace plugins
                 nfseDest.ValoresNfse.ValorIssSpecified = false;
                 nfseDest.ValoresNfse.ValorLiquidoNfse =
                     nfseOrig.Servico.Valores.ValorServicos -
-                    (nfseOrig.Servico.Valores.ValorPisSpecified ? 0 : nfseOrig.Servico.Valores.ValorPis) -
-                    (nfseOrig.Servico.Valores.ValorCofinsSpecified ? 0 : nfseOrig.Servico.Valores.ValorCofins) -
-                    (nfseOrig.Servico.Valores.ValorInssSpecified ? 0 : nfseOrig.Servico.Valores.ValorInss) -
-                    (nfseOrig.Servico.Valores.ValorIrSpecified ? 0 : nfseOrig.Servico.Valores.ValorIr) -
-                    (nfseOrig.Servico.Valores.ValorCsllSpecified ? 0 : nfseOrig.Servico.Valores.ValorCsll);
+                    (nfseOrig.Servico.Valores.ValorPisSpecified ? nfseOrig.Servico.Valores.ValorPis : 0) -
+                    (nfseOrig.Servico.Valores.ValorCofinsSpecified ? nfseOrig.Servico.Valores.ValorCofins : 0) -
+                    (nfseOrig.Servico.Valores.ValorInssSpecified ? nfseOrig.Servico.Valores.ValorInss : 0) -
+                    (nfseOrig.Servico.Valores.ValorIrSpecified ? nfseOrig.Servico.Valores.ValorIr : 0) -
+                    (nfseOrig.Servico.Valores.ValorCsllSpecified ? nfseOrig.Servico.Valores.ValorCsll : 0);
             }
             nfseDest.ValorCreditoSpecified = false;
             //dados do prestador
@@ -1822,6 +1871,14 @@ namespace plugins
             string soapResponse = sr.ReadToEnd();
             sr.Close();
             return soapResponse;
+        }
+
+        /// <summary>
+        /// Puts the request, without its XML declaration, in the body of a SOAP 1.1 envelope for Transmite.
+        /// </summary>
+        private string EnvelopeSoap(string xml)
+        {
+            return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\"><soapenv:Body>" + xml.Replace("<?xml version=\"1.0\"?>", "") + "</soapenv:Body></soapenv:Envelope>";
         }
 
         private static bool ValidaCertificado(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)

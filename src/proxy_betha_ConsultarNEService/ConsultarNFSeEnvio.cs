@@ -552,4 +552,150 @@ namespace proxy_betha_ConsultarNEService
 		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
 		public System.DateTime DataFinal;
 	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Web.Services.WebServiceBindingAttribute(Name="ConsultarNfseBinding", Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class ConsultarNEService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+		
+		public ConsultarNEService() {
+			this.Url = "http://e-gov.betha.com.br/e-nota-contribuinte-ws/consultarNfse";
+		}
+		
+		[System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+		[return: System.Xml.Serialization.XmlElementAttribute("ConsultarNfseEnvioResponse", Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+		public ConsultarNfseEnvioResponse ConsultarNfseEnvio([System.Xml.Serialization.XmlElementAttribute("ConsultarNfseEnvio", Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")] ConsultarNfseEnvio ConsultarNfseEnvio1) {
+			object[] results = this.Invoke("ConsultarNfseEnvio", new object[] {
+						ConsultarNfseEnvio1});
+			return ((ConsultarNfseEnvioResponse)(results[0]));
+		}
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class ConsultarNfseEnvio {
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public tcIdentificacaoPrestador Prestador;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public long NumeroNfse;
+		
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool NumeroNfseSpecified;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public tcPeriodoEmissao PeriodoEmissao;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class tcIdentificacaoPrestador {
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string Cnpj;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string InscricaoMunicipal;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class tcMensagemRetorno {
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string Codigo;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string Mensagem;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string Correcao;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class tcInfConfirmacaoCancelamento {
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public bool Sucesso;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public System.DateTime DataHora;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class tcSubstituicaoNfse {
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public tcInfSubstituicaoNfse SubstituicaoNfse;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class tcInfSubstituicaoNfse {
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public string NfseSubstituidora;
+		
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string Id;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+	public class tcSignatureMethod {
+		[System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+		public string Algorithm;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+	public class tcReference {
+		[System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+		public string DigestValue;
+		
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string URI;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.betha.com.br/e-nota-contribuinte-ws")]
+	public class tcKeyInfo {
+		[System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+		public tcX509Data X509Data;
+	}
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlType(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+	public class tcX509Data {
+		[System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.w3.org/2000/09/xmldsig#")]
+		public string X509Certificate;
+	}
 }
