@@ -102,25 +102,22 @@ namespace betha_ws
 
         private XElement Processar(string operacao, XElement pedido)
         {
-            lock (lotes)
+            switch (operacao)
             {
-                switch (operacao)
-                {
-                    case "enviarLoteRps":
-                        return Raiz("EnviarLoteRpsResposta", EnviarLoteRps(pedido));
-                    case "consultarSituacaoLoteRps":
-                        return Resposta(pedido, "ConsultarSituacaoLoteRpsResposta", ConsultarSituacaoLoteRps(pedido));
-                    case "consultarLoteRps":
-                        return Resposta(pedido, "ConsultarLoteRpsResposta", ConsultarLoteRps(pedido));
-                    case "consultarNfsePorRps":
-                        return Resposta(pedido, "ConsultarNfseRpsResposta", ConsultarNfsePorRps(pedido));
-                    case "consultarNfse":
-                        return Resposta(pedido, "ConsultarNfseResposta", ConsultarNfse(pedido));
-                    case "cancelarNfse":
-                        return Raiz("CancelarNfseResposta", CancelarNfse(pedido));
-                }
-                throw new InvalidOperationException("Operação desconhecida: " + operacao);
+                case "enviarLoteRps":
+                    return Raiz("EnviarLoteRpsResposta", EnviarLoteRps(pedido));
+                case "consultarSituacaoLoteRps":
+                    return Resposta(pedido, "ConsultarSituacaoLoteRpsResposta", ConsultarSituacaoLoteRps(pedido));
+                case "consultarLoteRps":
+                    return Resposta(pedido, "ConsultarLoteRpsResposta", ConsultarLoteRps(pedido));
+                case "consultarNfsePorRps":
+                    return Resposta(pedido, "ConsultarNfseRpsResposta", ConsultarNfsePorRps(pedido));
+                case "consultarNfse":
+                    return Resposta(pedido, "ConsultarNfseResposta", ConsultarNfse(pedido));
+                case "cancelarNfse":
+                    return Raiz("CancelarNfseResposta", CancelarNfse(pedido));
             }
+            throw new InvalidOperationException("Operação desconhecida: " + operacao);
         }
 
         // enviarLoteRps: guarda o lote sob um novo protocolo e o processa na hora.
