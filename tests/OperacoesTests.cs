@@ -69,13 +69,13 @@ namespace tests
         [Fact]
         public void ConsultarLoteRps_NfseDoLoteOuMensagem()
         {
-            string protocolo = Enviar(fixture, Lote("10000000000303", MUNICIPIO, Rps("10000000000303", "5")));
+            string protocolo = Enviar(fixture, Lote("10000000000303", MUNICIPIO, Rps("10000000000303", "5"), Rps("10000000000303", "6")));
             string resposta = "";
             Plugin().BeltaroConsultarLoteRps(ConsultaLote("10000000000303", protocolo), Url, null, ref resposta);
             XElement xml = XElement.Parse(resposta);
             Assert.Equal("4", Valor(xml, "Situacao"));
-            Assert.Equal("Servico 5", Valor(xml, "Discriminacao"));
-            Assert.NotEmpty(Valor(xml, "CodigoVerificacao"));
+            Assert.Equal(new[] { "Servico 5", "Servico 6" }, Valores(xml, "Discriminacao"));
+            Assert.Equal(2, Valores(xml, "CodigoVerificacao").Length);
 
             Plugin().BeltaroConsultarLoteRps(ConsultaLote("10000000000303", "999999"), Url, null, ref resposta);
             xml = XElement.Parse(resposta);

@@ -824,8 +824,7 @@ namespace plugins
         {
             nfsetipos.ConsultarLoteRpsResposta dest = new nfsetipos.ConsultarLoteRpsResposta();
             // Any message at all makes the reply "processed with errors" (3). Otherwise it is 4,
-            // and only the first NFSe of the list is converted, so further invoices in the batch
-            // are dropped.
+            // and every NFSe of the list is converted, in order.
             if (orig.ListaMensagemRetorno != null && orig.ListaMensagemRetorno.Length > 0)
             {
                 dest.Situacao = 3;
@@ -837,16 +836,19 @@ namespace plugins
             {
                 dest.Situacao = 4;
                 dest.Item = new nfsetipos.ConsultarLoteRpsRespostaListaNfse();
-                nfsetipos.tcCompNfse[] lista = new nfsetipos.tcCompNfse[1];
-
-                lista[0] = new nfsetipos.tcCompNfse();
                 proxy_betha_ConsultarLoteRpsService.tcCompNfse[] origLista = orig.ListaNfse;
-                lista[0].Nfse = new nfsetipos.tcNfse();
-                lista[0].Nfse.versao = "2.00";
-                lista[0].Nfse.InfNfse = new nfsetipos.tcInfNfse();
-                proxy_betha_ConsultarLoteRpsService.tcInfNfse origInfNfse = origLista[0].Nfse.InfNfse;
-                nfsetipos.tcInfNfse destInfNfse = lista[0].Nfse.InfNfse;
-                this.ConverteNfse(origInfNfse, destInfNfse);
+                nfsetipos.tcCompNfse[] lista = new nfsetipos.tcCompNfse[origLista.Length];
+
+                for (int i = 0; i < origLista.Length; i++)
+                {
+                    lista[i] = new nfsetipos.tcCompNfse();
+                    lista[i].Nfse = new nfsetipos.tcNfse();
+                    lista[i].Nfse.versao = "2.00";
+                    lista[i].Nfse.InfNfse = new nfsetipos.tcInfNfse();
+                    proxy_betha_ConsultarLoteRpsService.tcInfNfse origInfNfse = origLista[i].Nfse.InfNfse;
+                    nfsetipos.tcInfNfse destInfNfse = lista[i].Nfse.InfNfse;
+                    this.ConverteNfse(origInfNfse, destInfNfse);
+                }
                 ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)dest.Item).CompNfse = lista;
                 return dest;
             }
