@@ -86,6 +86,13 @@ namespace tests
             };
         }
 
+        // An RPS to a taker abroad: the plug-in sends that taker without IdentificacaoTomador.
+        public static tcDeclaracaoPrestacaoServico Estrangeiro(tcDeclaracaoPrestacaoServico rps)
+        {
+            rps.InfDeclaracaoPrestacaoServico.Tomador.Endereco.Uf = "EX";
+            return rps;
+        }
+
         public static BeltaroEnviarLoteRpsEnvio Lote(string cnpj, int municipioPrestador, params tcDeclaracaoPrestacaoServico[] listaRps)
         {
             return new BeltaroEnviarLoteRpsEnvio

@@ -69,13 +69,15 @@ namespace tests
         [Fact]
         public void ConsultarLoteRps_NfseDoLoteOuMensagem()
         {
-            string protocolo = Enviar(fixture, Lote("10000000000303", MUNICIPIO, Rps("10000000000303", "5"), Rps("10000000000303", "6")));
+            string protocolo = Enviar(fixture, Lote("10000000000303", MUNICIPIO, Rps("10000000000303", "5"), Estrangeiro(Rps("10000000000303", "6"))));
             string resposta = "";
             Plugin().BeltaroConsultarLoteRps(ConsultaLote("10000000000303", protocolo), Url, null, ref resposta);
             XElement xml = XElement.Parse(resposta);
             Assert.Equal("4", Valor(xml, "Situacao"));
             Assert.Equal(new[] { "Servico 5", "Servico 6" }, Valores(xml, "Discriminacao"));
             Assert.Equal(2, Valores(xml, "CodigoVerificacao").Length);
+            Assert.Equal(new[] { "Tomador", "Tomador" }, Valores(xml, "RazaoSocial"));
+            Assert.Single(Valores(xml, "IdentificacaoTomador"));
 
             Plugin().BeltaroConsultarLoteRps(ConsultaLote("10000000000303", "999999"), Url, null, ref resposta);
             xml = XElement.Parse(resposta);
@@ -106,7 +108,7 @@ namespace tests
         [Fact]
         public void ConsultarNfseRps_NfseDoRpsOuMensagem()
         {
-            tcDeclaracaoPrestacaoServico rps = Rps("10000000000505", "1");
+            tcDeclaracaoPrestacaoServico rps = Estrangeiro(Rps("10000000000505", "1"));
             rps.InfDeclaracaoPrestacaoServico.Servico.Valores.ValorPis = 6.5m;
             rps.InfDeclaracaoPrestacaoServico.Servico.Valores.ValorPisSpecified = true;
             rps.InfDeclaracaoPrestacaoServico.Servico.Valores.ValorCofins = 30m;
@@ -127,6 +129,8 @@ namespace tests
             Assert.Equal("10000000000505", Valor(xml, "Cnpj"));
             // PIS and COFINS come off the net value.
             Assert.Equal(963.5m, Numero(xml, "ValorLiquidoNfse"));
+            Assert.Equal("Tomador", Valor(xml, "RazaoSocial"));
+            Assert.Null(Valor(xml, "IdentificacaoTomador"));
 
             envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Numero = "2";
             Plugin().BeltaroConsultarNfseRps(envio, Url, null, ref resposta);
@@ -136,7 +140,7 @@ namespace tests
         [Fact]
         public void ConsultarNfse_NfseDoNumeroOuMensagem()
         {
-            Enviar(fixture, Lote("10000000000606", MUNICIPIO, Rps("10000000000606", "1"), Rps("10000000000606", "2")));
+            Enviar(fixture, Lote("10000000000606", MUNICIPIO, Rps("10000000000606", "1"), Estrangeiro(Rps("10000000000606", "2"))));
             BeltaroConsultarNfseEnvio envio = new BeltaroConsultarNfseEnvio
             {
                 ConsultarNfseFaixaEnvio = new ConsultarNfseFaixaEnvio
@@ -150,6 +154,8 @@ namespace tests
             XElement xml = XElement.Parse(resposta);
             Assert.Equal("2", Valor(xml, "Numero"));
             Assert.Equal("Servico 2", Valor(xml, "Discriminacao"));
+            Assert.Equal("Tomador", Valor(xml, "RazaoSocial"));
+            Assert.Null(Valor(xml, "IdentificacaoTomador"));
 
             envio.ConsultarNfseFaixaEnvio.Faixa.NumeroNfseInicial = "202600000000009";
             Plugin().BeltaroConsultarNfse(envio, Url, null, ref resposta);

@@ -994,16 +994,19 @@ namespace plugins
             if (nfseOrig.TomadorServico != null)
             {
                 declServ.Tomador = new nfsetipos.tcDadosTomador();
-                declServ.Tomador.IdentificacaoTomador = new nfsetipos.tcIdentificacaoTomador();
-                declServ.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
-                declServ.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName =
-                    nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null ?
-                    nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
-                if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null)
-                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj;
-                else
-                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cpf;
-                declServ.Tomador.IdentificacaoTomador.InscricaoMunicipal = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                if (nfseOrig.TomadorServico.IdentificacaoTomador != null)
+                {
+                    declServ.Tomador.IdentificacaoTomador = new nfsetipos.tcIdentificacaoTomador();
+                    declServ.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
+                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName =
+                        nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null ?
+                        nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
+                    if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null)
+                        declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj;
+                    else
+                        declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cpf;
+                    declServ.Tomador.IdentificacaoTomador.InscricaoMunicipal = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                }
                 declServ.Tomador.RazaoSocial = nfseOrig.TomadorServico.RazaoSocial;
                 if (nfseOrig.TomadorServico.Endereco != null)
                 {
@@ -1180,16 +1183,19 @@ namespace plugins
             if (nfseOrig.TomadorServico != null)
             {
                 declServ.Tomador = new nfsetipos.tcDadosTomador();
-                declServ.Tomador.IdentificacaoTomador = new nfsetipos.tcIdentificacaoTomador();
-                declServ.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
-                declServ.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName =
-                    nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null ?
-                    nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
-                if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null)
-                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj;
-                else
-                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cpf;
-                declServ.Tomador.IdentificacaoTomador.InscricaoMunicipal = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                if (nfseOrig.TomadorServico.IdentificacaoTomador != null)
+                {
+                    declServ.Tomador.IdentificacaoTomador = new nfsetipos.tcIdentificacaoTomador();
+                    declServ.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
+                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName =
+                        nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null ?
+                        nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
+                    if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null)
+                        declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj;
+                    else
+                        declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cpf;
+                    declServ.Tomador.IdentificacaoTomador.InscricaoMunicipal = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                }
                 declServ.Tomador.RazaoSocial = nfseOrig.TomadorServico.RazaoSocial;
                 if (nfseOrig.TomadorServico.Endereco != null)
                 {
@@ -1364,16 +1370,19 @@ namespace plugins
             if (nfseOrig.TomadorServico != null)
             {
                 declServ.Tomador = new nfsetipos.tcDadosTomador();
-                declServ.Tomador.IdentificacaoTomador = new nfsetipos.tcIdentificacaoTomador();
-                declServ.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
-                declServ.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName =
-                    nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null ?
-                    nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
-                if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null)
-                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj;
-                else
-                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cpf;
-                declServ.Tomador.IdentificacaoTomador.InscricaoMunicipal = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                if (nfseOrig.TomadorServico.IdentificacaoTomador != null)
+                {
+                    declServ.Tomador.IdentificacaoTomador = new nfsetipos.tcIdentificacaoTomador();
+                    declServ.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
+                    declServ.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName =
+                        nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null ?
+                        nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
+                    if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj != null)
+                        declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cnpj;
+                    else
+                        declServ.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Cpf;
+                    declServ.Tomador.IdentificacaoTomador.InscricaoMunicipal = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                }
                 declServ.Tomador.RazaoSocial = nfseOrig.TomadorServico.RazaoSocial;
                 if (nfseOrig.TomadorServico.Endereco != null)
                 {
