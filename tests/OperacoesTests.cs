@@ -64,18 +64,29 @@ namespace tests
 
             Plugin().BeltaroEnviarLoteRpsSincrono(Lote("10000000000202", MUNICIPIO, Rps("10000000000202", "3")), Url, null, 0, 0, ref resposta);
             Assert.Equal("E99", Valor(XElement.Parse(resposta), "Codigo"));
+
+            // With EnviarConsultaRps, the protocol of the send is still queried as a batch.
+            Complementos("10000000000202;EnviarConsultaRps;sim");
+            Plugin().BeltaroEnviarLoteRpsSincrono(Lote("10000000000202", MUNICIPIO, Rps("10000000000202", "4")), Url, null, 2, 0, ref resposta);
+            xml = XElement.Parse(resposta);
+            Assert.Equal("4", Valor(xml, "Situacao"));
+            Assert.Equal("Servico 4", Valor(xml, "Discriminacao"));
         }
 
         [Fact]
         public void ConsultarLoteRps_NfseDoLoteOuMensagem()
         {
-            string protocolo = Enviar(fixture, Lote("10000000000303", MUNICIPIO, Rps("10000000000303", "5"), Estrangeiro(Rps("10000000000303", "6"))));
+            tcDeclaracaoPrestacaoServico rps = Rps("10000000000303", "5");
+            rps.InfDeclaracaoPrestacaoServico.Servico.Valores.ValorPis = 6.5m;
+            rps.InfDeclaracaoPrestacaoServico.Servico.Valores.ValorPisSpecified = true;
+            string protocolo = Enviar(fixture, Lote("10000000000303", MUNICIPIO, rps, Estrangeiro(Rps("10000000000303", "6"))));
             string resposta = "";
             Plugin().BeltaroConsultarLoteRps(ConsultaLote("10000000000303", protocolo), Url, null, ref resposta);
             XElement xml = XElement.Parse(resposta);
             Assert.Equal("4", Valor(xml, "Situacao"));
             Assert.Equal(new[] { "Servico 5", "Servico 6" }, Valores(xml, "Discriminacao"));
             Assert.Equal(2, Valores(xml, "CodigoVerificacao").Length);
+            Assert.Equal(new[] { "993.5", "1000" }, Valores(xml, "ValorLiquidoNfse"));
             Assert.Equal(new[] { "Tomador", "Tomador" }, Valores(xml, "RazaoSocial"));
             Assert.Single(Valores(xml, "IdentificacaoTomador"));
 
@@ -103,6 +114,7 @@ namespace tests
             xml = XElement.Parse(resposta);
             Assert.Equal("3", Valor(xml, "Situacao"));
             Assert.Equal("E78", Valor(xml, "Codigo"));
+            Assert.Null(Valor(xml, "Correcao"));
         }
 
         [Fact]
@@ -195,6 +207,7 @@ namespace tests
             xml = XElement.Parse(resposta);
             Assert.Null(Valor(xml, "RetCancelamento"));
             Assert.Equal("E79", Valor(xml, "Codigo"));
+            Assert.Equal("", Valor(xml, "Correcao"));
         }
     }
 }

@@ -37,14 +37,15 @@ namespace tests
         public void MunicipiosComIssRetidoProprio()
         {
             const string cnpj = "20000000000202";
-            tcDeclaracaoPrestacaoServico mesmo = Rps(cnpj, "1"), outro = Rps(cnpj, "2"), exterior = Rps(cnpj, "3"), comum = Rps(cnpj, "4"), outroMunicipio = Rps(cnpj, "5");
+            tcDeclaracaoPrestacaoServico mesmo = Rps(cnpj, "1"), outro = Rps(cnpj, "2"), exterior = Rps(cnpj, "3"), comum = Rps(cnpj, "4"), outroMunicipio = Rps(cnpj, "5"), semEndereco = Rps(cnpj, "6");
             foreach (tcDeclaracaoPrestacaoServico rps in new[] { mesmo, outro, exterior, comum, outroMunicipio })
                 rps.InfDeclaracaoPrestacaoServico.Servico.IssRetido = 1;
             mesmo.InfDeclaracaoPrestacaoServico.Servico.CodigoMunicipio = 4204608;
             exterior.InfDeclaracaoPrestacaoServico.Servico.CodigoMunicipio = 4204608;
             exterior.InfDeclaracaoPrestacaoServico.Tomador.Endereco.Uf = "EX";
             outroMunicipio.InfDeclaracaoPrestacaoServico.Servico.CodigoMunicipio = 5102686;
-            Enviar(fixture, Lote(cnpj, 4204608, mesmo, outro, exterior));
+            semEndereco.InfDeclaracaoPrestacaoServico.Tomador.Endereco = null;
+            Enviar(fixture, Lote(cnpj, 4204608, mesmo, outro, exterior, semEndereco));
             Enviar(fixture, Lote(cnpj, MUNICIPIO, comum));
             Enviar(fixture, Lote(cnpj, 5102686, outroMunicipio));
 
@@ -58,6 +59,9 @@ namespace tests
             // Foreign taker: NaturezaOperacao 8, sent without IdentificacaoTomador.
             Assert.Equal("8", Valor(Nfse(cnpj, "3"), "NaturezaOperacao"));
             Assert.Null(Valor(Nfse(cnpj, "3"), "IdentificacaoTomador"));
+            // A taker with no address is not foreign: it keeps its identification.
+            Assert.Equal("1", Valor(Nfse(cnpj, "6"), "NaturezaOperacao"));
+            Assert.Equal("44555666000199", Valor(Nfse(cnpj, "6"), "IdentificacaoTomador"));
             // Other municipalities keep IssRetido 1.
             Assert.Equal("1", Valor(Nfse(cnpj, "4"), "IssRetido"));
             Assert.Equal("1", Valor(Nfse(cnpj, "4"), "NaturezaOperacao"));

@@ -138,10 +138,10 @@ namespace plugins
         public void BeltaroConsultarLoteRps(BeltaroConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
             // With the "EnviarConsultaRps" setting at "sim", no batch query is made. The protocol
-            // is read as "numero.serie[.tipo]" and the invoice is fetched by its RPS. The protocol
-            // must contain at least one dot, or ids[1] throws.
+            // is read as "numero.serie[.tipo]" and the invoice is fetched by its RPS. A protocol
+            // with no dot, such as the one the synchronous send passes, is queried as a batch.
             string compl = Funcoes.FunGenericas.BuscaComplementosConfigurador(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, "EnviarConsultaRps").ToLower();
-            if (compl.Equals("sim"))
+            if (compl.Equals("sim") && envio.ConsultarLoteRpsEnvio.Protocolo.Contains("."))
             {
                 string respPrefeitura = "";
                 BeltaroConsultarNfseRpsEnvio enviaRps = new BeltaroConsultarNfseRpsEnvio();
@@ -201,12 +201,12 @@ namespace plugins
                         foreach (XmlNode nodeTmp1 in lMsgRet)
                         {
                             // Each MensagemRetorno is assumed to have its children in the order
-                            // Codigo, Mensagem, Correcao. A message with fewer than three children
-                            // throws and ends up in the catch below.
-                            respPrefeitura += "<MensagemRetorno><Codigo>" + nodeTmp1.ChildNodes.Item(0).InnerText + "</Codigo><Mensagem>" + nodeTmp1.ChildNodes.Item(1).InnerText + "</Mensagem>";
-                            if (nodeTmp1.ChildNodes.Item(2).InnerText != "")
+                            // Codigo, Mensagem, Correcao, whose text is copied still escaped. A
+                            // message without Correcao goes on without it.
+                            respPrefeitura += "<MensagemRetorno><Codigo>" + nodeTmp1.ChildNodes.Item(0).InnerXml + "</Codigo><Mensagem>" + nodeTmp1.ChildNodes.Item(1).InnerXml + "</Mensagem>";
+                            if (nodeTmp1.ChildNodes.Count > 2 && nodeTmp1.ChildNodes.Item(2).InnerText != "")
                             {
-                                respPrefeitura += "<Correcao>" + nodeTmp1.ChildNodes.Item(2).InnerText + "</Correcao>";
+                                respPrefeitura += "<Correcao>" + nodeTmp1.ChildNodes.Item(2).InnerXml + "</Correcao>";
                             }
                             respPrefeitura += "</MensagemRetorno>";
                         }
@@ -597,7 +597,7 @@ namespace plugins
                     {//Se for serviço retido em outro municipio
                         infDest.NaturezaOperacao = 2;
                     }
-                    if (infDecOrig.Tomador != null)
+                    if (infDecOrig.Tomador != null && infDecOrig.Tomador.Endereco != null)
                     {
                         if (infDecOrig.Tomador.Endereco.Uf == "EX")
                         {
@@ -700,7 +700,7 @@ namespace plugins
                     {
                         // A foreign taker is sent without IdentificacaoTomador, so no CPF/CNPJ or
                         // municipal registration goes out for it.
-                        if (infDecOrig.Tomador.Endereco.Uf != "EX")
+                        if (infDecOrig.Tomador.Endereco == null || infDecOrig.Tomador.Endereco.Uf != "EX")
                         {
                             tomadorDest.IdentificacaoTomador = new nfse_betha.tcIdentificacaoTomador();
                             if (tomadorOrig.IdentificacaoTomador.CpfCnpj != null)
@@ -782,9 +782,9 @@ namespace plugins
                     String msgRet = "";
                     foreach (XmlNode nodeTmp1 in errosRet)
                     {
-                        // As in the batch query, each message is assumed to have exactly Codigo,
-                        // Mensagem and Correcao as its first three children.
-                        msgRet += "<MensagemRetorno><Codigo>" + nodeTmp1.ChildNodes.Item(0).InnerText + "</Codigo><Mensagem>" + nodeTmp1.ChildNodes.Item(1).InnerText + "</Mensagem><Correcao>" + nodeTmp1.ChildNodes.Item(2).InnerText + "</Correcao></MensagemRetorno>";
+                        // As in the batch query, each message is assumed to have Codigo, Mensagem
+                        // and Correcao, in that order, and a missing Correcao goes out empty.
+                        msgRet += "<MensagemRetorno><Codigo>" + nodeTmp1.ChildNodes.Item(0).InnerXml + "</Codigo><Mensagem>" + nodeTmp1.ChildNodes.Item(1).InnerXml + "</Mensagem><Correcao>" + (nodeTmp1.ChildNodes.Count > 2 ? nodeTmp1.ChildNodes.Item(2).InnerXml : "") + "</Correcao></MensagemRetorno>";
                     }
                     respPrefeitura = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + msgRet + "</ListaMensagemRetorno></CancelarNfseResposta>";
                 }

@@ -210,7 +210,7 @@ namespace betha_ws
             string cnpj = Valor(Filho(pedido, "Prestador"), "Cnpj");
             Nota nota = notas.FirstOrDefault(n => n.Cnpj == cnpj && MesmoRps(Filho(n.InfNfse, "IdentificacaoRps"), Filho(pedido, "IdentificacaoRps")));
             if (nota == null)
-                return new object[] { Lista(Mensagem("E78", "Não existe NFS-e para o RPS informado", "Informe o número, a série e o tipo de um RPS convertido em NFS-e")) };
+                return new object[] { Lista(Mensagem("E78", "Não existe NFS-e para o RPS informado", null)) };
             return new object[] { ComplNfse(nota.InfNfse) };
         }
 
@@ -231,7 +231,7 @@ namespace betha_ws
             if (nota == null)
                 return new object[] { NotaNaoEncontrada() };
             if (nota.Cancelada)
-                return new object[] { Lista(Mensagem("E79", "NFS-e já está cancelada", "Informe uma NFS-e não cancelada")) };
+                return new object[] { Lista(Mensagem("E79", "NFS-e já está cancelada", null)) };
             nota.Cancelada = true;
             return new object[] { new XElement("Cancelamento", new XElement("Confirmacao",
                 new XElement("Pedido", new XElement("InfPedidoCancelamento", new XAttribute("Id", (string)infPedido.Attribute("Id") ?? ""),
@@ -276,9 +276,10 @@ namespace betha_ws
             return Lista(Mensagem("E77", "NFS-e não encontrada", "Informe o número de uma NFS-e emitida pelo prestador"));
         }
 
+        // Correcao is optional in the schema: E78 and E79 go without it.
         private static XElement Mensagem(string codigo, string mensagem, string correcao)
         {
-            return new XElement("MensagemRetorno", new XElement("Codigo", codigo), new XElement("Mensagem", mensagem), new XElement("Correcao", correcao));
+            return new XElement("MensagemRetorno", new XElement("Codigo", codigo), new XElement("Mensagem", mensagem), correcao == null ? null : new XElement("Correcao", correcao));
         }
 
         private static XElement Lista(params XElement[] mensagens)
