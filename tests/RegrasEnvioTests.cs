@@ -37,12 +37,11 @@ namespace tests
         public void MunicipiosComIssRetidoProprio()
         {
             const string cnpj = "20000000000202";
-            tcDeclaracaoPrestacaoServico mesmo = Rps(cnpj, "1"), outro = Rps(cnpj, "2"), exterior = Rps(cnpj, "3"), comum = Rps(cnpj, "4"), outroMunicipio = Rps(cnpj, "5"), semEndereco = Rps(cnpj, "6");
+            tcDeclaracaoPrestacaoServico mesmo = Rps(cnpj, "1"), outro = Rps(cnpj, "2"), exterior = Estrangeiro(Rps(cnpj, "3")), comum = Rps(cnpj, "4"), outroMunicipio = Rps(cnpj, "5"), semEndereco = Rps(cnpj, "6");
             foreach (tcDeclaracaoPrestacaoServico rps in new[] { mesmo, outro, exterior, comum, outroMunicipio })
                 rps.InfDeclaracaoPrestacaoServico.Servico.IssRetido = 1;
             mesmo.InfDeclaracaoPrestacaoServico.Servico.CodigoMunicipio = 4204608;
             exterior.InfDeclaracaoPrestacaoServico.Servico.CodigoMunicipio = 4204608;
-            exterior.InfDeclaracaoPrestacaoServico.Tomador.Endereco.Uf = "EX";
             outroMunicipio.InfDeclaracaoPrestacaoServico.Servico.CodigoMunicipio = 5102686;
             semEndereco.InfDeclaracaoPrestacaoServico.Tomador.Endereco = null;
             Enviar(fixture, Lote(cnpj, 4204608, mesmo, outro, exterior, semEndereco));
