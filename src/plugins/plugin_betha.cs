@@ -341,7 +341,7 @@ namespace plugins
                 // This swaps the xsd and xsi declarations that XmlSerializer writes for the
                 // provider's default namespace. It matches only that exact attribute text and
                 // order. The result is only logged and parsed; the proxy call sends envio2.
-                soap = soap.Replace("xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"", "xmlns=\"http://www.betha.com.br/e-nota-contribuinte-ws\"");
+                soap = soap.Replace("xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"", "xmlns=\"" + NAMESPACE + "\"");
 
                 nfsecomum.Log.WriteLine("ENVIO convertido\r\n" + soap);
                 XmlDocument doc = new XmlDocument();
