@@ -198,15 +198,15 @@ namespace plugins
                     if (lMsgRet != null && lMsgRet.Count > 0)
                     {
                         respPrefeitura = "";
-                        foreach (XmlNode nodeTmp1 in lMsgRet)
+                        foreach (XmlNode nodeMensagem in lMsgRet)
                         {
                             // Each MensagemRetorno is assumed to have its children in the order
                             // Codigo, Mensagem, Correcao, whose text is copied still escaped. A
                             // message without Correcao goes on without it.
-                            respPrefeitura += "<MensagemRetorno><Codigo>" + nodeTmp1.ChildNodes.Item(0).InnerXml + "</Codigo><Mensagem>" + nodeTmp1.ChildNodes.Item(1).InnerXml + "</Mensagem>";
-                            if (nodeTmp1.ChildNodes.Count > 2 && nodeTmp1.ChildNodes.Item(2).InnerText != "")
+                            respPrefeitura += "<MensagemRetorno><Codigo>" + nodeMensagem.ChildNodes.Item(0).InnerXml + "</Codigo><Mensagem>" + nodeMensagem.ChildNodes.Item(1).InnerXml + "</Mensagem>";
+                            if (nodeMensagem.ChildNodes.Count > 2 && nodeMensagem.ChildNodes.Item(2).InnerText != "")
                             {
-                                respPrefeitura += "<Correcao>" + nodeTmp1.ChildNodes.Item(2).InnerXml + "</Correcao>";
+                                respPrefeitura += "<Correcao>" + nodeMensagem.ChildNodes.Item(2).InnerXml + "</Correcao>";
                             }
                             respPrefeitura += "</MensagemRetorno>";
                         }
@@ -764,14 +764,14 @@ namespace plugins
             try
             {
                 XmlDocument xmldoc = new XmlDocument();
-                System.Xml.XmlNodeList lMsgRet = null;
+                System.Xml.XmlNodeList lNumero = null;
 
                 xmldoc.LoadXml(respPref);
                 // Any Numero element in the reply is taken as proof that the cancellation
                 // succeeded. Otherwise only the returned messages are passed on.
-                lMsgRet = xmldoc.GetElementsByTagName("Numero", "*");
+                lNumero = xmldoc.GetElementsByTagName("Numero", "*");
 
-                if (lMsgRet != null && lMsgRet.Count > 0)
+                if (lNumero != null && lNumero.Count > 0)
                 {
                     respPrefeitura = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + MontaRetCancelamento(respPref, envio) + "</CancelarNfseResposta>";
                 }
@@ -780,11 +780,11 @@ namespace plugins
                     System.Xml.XmlNodeList errosRet = xmldoc.GetElementsByTagName("MensagemRetorno", "*");
 
                     String msgRet = "";
-                    foreach (XmlNode nodeTmp1 in errosRet)
+                    foreach (XmlNode nodeMensagem in errosRet)
                     {
                         // As in the batch query, each message is assumed to have Codigo, Mensagem
                         // and Correcao, in that order, and a missing Correcao goes out empty.
-                        msgRet += "<MensagemRetorno><Codigo>" + nodeTmp1.ChildNodes.Item(0).InnerXml + "</Codigo><Mensagem>" + nodeTmp1.ChildNodes.Item(1).InnerXml + "</Mensagem><Correcao>" + (nodeTmp1.ChildNodes.Count > 2 ? nodeTmp1.ChildNodes.Item(2).InnerXml : "") + "</Correcao></MensagemRetorno>";
+                        msgRet += "<MensagemRetorno><Codigo>" + nodeMensagem.ChildNodes.Item(0).InnerXml + "</Codigo><Mensagem>" + nodeMensagem.ChildNodes.Item(1).InnerXml + "</Mensagem><Correcao>" + (nodeMensagem.ChildNodes.Count > 2 ? nodeMensagem.ChildNodes.Item(2).InnerXml : "") + "</Correcao></MensagemRetorno>";
                     }
                     respPrefeitura = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + msgRet + "</ListaMensagemRetorno></CancelarNfseResposta>";
                 }
