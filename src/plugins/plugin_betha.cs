@@ -467,8 +467,7 @@ namespace plugins
             proxy_betha_ConsultarSituacaoLoteRpsService.ConsultarSituacaoLoteRpsService servico = new proxy_betha_ConsultarSituacaoLoteRpsService.ConsultarSituacaoLoteRpsService();
             servico.Url = url + "/consultarSituacaoLoteRps";
             if (url.StartsWith("https")) servico.ClientCertificates.Add(certificado);
-              proxy_betha_ConsultarSituacaoLoteRpsService.ConsultarSituacaoLoteRpsEnvioResponse resposta = servico.ConsultarSituacaoLoteRpsEnvio(envio2);
-            return resposta;
+            return servico.ConsultarSituacaoLoteRpsEnvio(envio2);
         }
 
         #region "Conversões"
@@ -1544,8 +1543,7 @@ namespace plugins
                     // converted.
                     if (lista.MensagemRetorno == null)
                         continue;
-                    this.ConverteListaMensagemRetorno((nfse_betha.ListaMensagemRetorno)orig.Items[i],
-                        (nfsetipos.ListaMensagemRetorno)dest.Items[i]);
+                    this.ConverteListaMensagemRetorno(lista, (nfsetipos.ListaMensagemRetorno)dest.Items[i]);
                 }
             }
             return dest;
